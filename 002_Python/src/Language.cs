@@ -1,0 +1,31 @@
+using Furesoft.Web;
+using IronPython.Hosting;
+using Microsoft.Scripting.Hosting;
+using Mono.Net;
+using System.Collections.Generic;
+using System.IO;
+
+namespace Python
+{
+    public class Language : IScriptLanguage
+    {
+        public override void Execute(string src, HttpListenerContext p, WebConfig wc, StreamWriter sw)
+        {
+            // A fresh engine and scope per request keep one page's globals from reaching the next.
+            ScriptEngine engine = IronPython.Hosting.Python.CreateEngine();
+            ScriptScope scope = engine.CreateScope();
+            StandardScriptApi api = new StandardScriptApi(p, sw);
+            // The cast assumes Variables is a Dictionary<string, object>; any other runtime type
+            // throws InvalidCastException before the script runs.
+            foreach (var item in (Dictionary<string, object>)api.Variables)
+            {
+                scope.SetVariable(item.Key, item.Value);
+            }
+            engine.Execute(src, scope);
+        }
+
+        public override string Name { get { return "Python"; } }
+
+        public override string Extension { get { return ".py"; } }
+    }
+}

@@ -1,0 +1,25 @@
+using Furesoft.Web;
+using System;
+using System.Windows.Forms;
+
+namespace Test
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            WebServer server = WebServer.Open("server://127.0.0.1:8080/");
+
+            //set webconig
+            server.WebConfig.DataDir = Application.StartupPath + @"\Data\";
+            // Registered before Start so C# scripts are handled from the first request.
+            server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
+            server.Start();
+
+            Console.WriteLine("A test webserver.");
+            // Blocks the main thread so the process stays alive while the server runs; returning
+            // from Main ends the program.
+            Console.ReadKey();
+        }
+    }
+}

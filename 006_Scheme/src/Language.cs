@@ -1,0 +1,36 @@
+using Furesoft.Web;
+using Furesoft.Web.Internal;
+using IronScheme;
+using IronScheme.Runtime;
+using IronScheme.Scripting;
+using IronScheme.Scripting.Hosting;
+
+namespace Scheme
+{
+    public class Language : IScriptLanguage
+    {
+        public override string Name => "Scheme";
+        public override string Extension => ".sls";
+
+        /// <summary>
+        /// Each call compiles the source and makes a new module, so no variables or definitions
+        /// carry over from one request to the next.
+        /// </summary>
+        public override void Execute(string src, HttpProcessor p, WebConfig wc)
+        {
+            var s = IronScheme.RuntimeExtensions.ScriptEngine.CompileCode(src);
+            IScriptModule module = s.MakeModule("web");
+
+            var dic = new StandardScriptAPI(p).Variables;
+
+            foreach (var item in dic)
+            {
+                // The request variables are set before Execute, so the page's code can read them
+                // from its first expression.
+                module.SetVariable(item.Key, item.Value);
+            }
+
+            s.Execute(module);
+        }
+    }
+}

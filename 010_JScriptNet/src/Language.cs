@@ -1,0 +1,39 @@
+using System.IO;
+using Furesoft.Web;
+using Mono.Net;
+using Microsoft.JScript;
+
+namespace JScriptNet
+{
+	public class Language : IScriptLanguage
+	{
+		public override void Execute(string src, HttpListenerContext p, WebConfig wc, StreamWriter sw)
+		{
+			var cs = new JScriptCodeProvider();
+			var da = AssemblyInitializer.Init(cs, src, new StreamWriter (p.Response.OutputStream));
+			var pa = AssemblyPageResolver.Resolve(da);
+			// The page gets its own writer over the response stream, separate from the one passed
+			// to the initializer.
+			pa.Response = new StreamWriter (p.Response.OutputStream);
+			pa.Info = new HttpInfo(Get.Create(p), p.Request.Url, wc.DataDir, p);
+			// An included page is read from the data folder by plain string concatenation and
+			// executed recursively with the same request context.
+			pa.IncludePage = (f) => new Language().Execute(File.ReadAllText(wc.DataDir + f), p, wc, sw);
+			pa.Redirect = (f) => p.Response.Redirect(f);
+			// OnLoad runs only after Response, Info, IncludePage and Redirect are assigned.
+			pa.OnLoad();
+		}
+		
+		public override string Name {
+			get {
+				return "JScriptNet";
+			}
+		}
+		
+		public override string Extension {
+			get {
+				return ".jsn";
+			}
+		}
+	}
+}
