@@ -1,0 +1,9 @@
+using Furesoft.Web;
+
+public class Broken : Page
+{
+    public override void OnLoad()
+    {
+        UnknownThing.Run();
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using Furesoft.Web;
+
+namespace Tests
+{
+    /// <summary>
+    /// One real server for all tests, on a free loopback port, serving tests/Data with the
+    /// languages registered as 005_Test registers them.
+    /// </summary>
+    static class Server
+    {
+        static readonly string root = Start();
+
+        static string Start()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            WebServer server = WebServer.Open("server://127.0.0.1:" + port + "/");
+            server.WebConfig.DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + "/";
+            server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
+            server.Start();
+            return "http://127.0.0.1:" + port + "/";
+        }
+
+        /// <summary>
+        /// Requests a path without following redirects and gives the status, the body and the
+        /// Location header.
+        /// </summary>
+        public static (int Status, string Body, string Location) Request(string path)
+        {
+            var request = (HttpWebRequest)WebRequest.Create(root + path);
+            request.AllowAutoRedirect = false;
+            HttpWebResponse response;
+            try
+            {
+                response = (HttpWebResponse)request.GetResponse();
+            }
+            catch (WebException e) when (e.Response != null)
+            {
+                response = (HttpWebResponse)e.Response;
+            }
+            using (response)
+            using (var reader = new StreamReader(response.GetResponseStream()))
+                return ((int)response.StatusCode, reader.ReadToEnd(), response.Headers["Location"]);
+        }
+    }
+}
