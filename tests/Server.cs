@@ -23,6 +23,7 @@ namespace Tests
             WebServer server = WebServer.Open("server://127.0.0.1:" + port + "/");
             server.WebConfig.DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + "/";
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
+            server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.Start();
             return "http://127.0.0.1:" + port + "/";
         }

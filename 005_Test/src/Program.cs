@@ -14,6 +14,7 @@ namespace Test
             server.WebConfig.DataDir = Application.StartupPath + @"\Data\";
             // Registered before Start so C# scripts are handled from the first request.
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
+            server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.Start();
 
             Console.WriteLine("A test webserver.");
