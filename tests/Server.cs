@@ -24,6 +24,7 @@ namespace Tests
             server.WebConfig.DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + "/";
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
+            server.WebConfig.ScriptingLanguages.Add(new Python.Language());
             server.Start();
             return "http://127.0.0.1:" + port + "/";
         }

@@ -15,6 +15,7 @@ namespace Test
             // Registered before Start so C# scripts are handled from the first request.
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
+            server.WebConfig.ScriptingLanguages.Add(new Python.Language());
             server.Start();
 
             Console.WriteLine("A test webserver.");

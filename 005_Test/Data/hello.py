@@ -1,0 +1,1 @@
+response.Write("Hello from Python, " + get["name"])
