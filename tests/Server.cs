@@ -25,6 +25,7 @@ namespace Tests
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.WebConfig.ScriptingLanguages.Add(new Python.Language());
+            server.WebConfig.ScriptingLanguages.Add(new ECLang.Language());
             server.Start();
             return "http://127.0.0.1:" + port + "/";
         }

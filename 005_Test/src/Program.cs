@@ -16,6 +16,7 @@ namespace Test
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.WebConfig.ScriptingLanguages.Add(new Python.Language());
+            server.WebConfig.ScriptingLanguages.Add(new ECLang.Language());
             server.Start();
 
             Console.WriteLine("A test webserver.");

@@ -1,0 +1,1 @@
+write("Hello from ECLang, " + get["name"])
