@@ -26,6 +26,8 @@ namespace Tests
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.WebConfig.ScriptingLanguages.Add(new Python.Language());
             server.WebConfig.ScriptingLanguages.Add(new ECLang.Language());
+            server.WebConfig.ScriptingLanguages.Add(new Boo.Language());
+            server.WebConfig.ScriptingLanguages.Add(new JScriptNet.Language());
             server.Start();
             return "http://127.0.0.1:" + port + "/";
         }

@@ -15,9 +15,7 @@ namespace Boo
 			CodeDomProvider code = new BooCodeProvider ();
 			Assembly da = AssemblyInitializer.Init(code,src, new StreamWriter(p.Response.OutputStream));
 			Page pp = AssemblyPageResolver.Resolve(da);
-			// The page gets its own writer on the response stream, separate from the one passed to
-			// the initializer.
-			pp.Response = new StreamWriter(p.Response.OutputStream);
+			pp.Response = sw;
 			pp.Info = new HttpInfo(Get.Create(p),p.Request.Url, wc.DataDir, p);
 			// Included pages are compiled and run by a fresh Language with the same context,
 			// config and writer, and the name is joined to DataDir by plain string concatenation.

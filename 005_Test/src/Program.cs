@@ -17,6 +17,8 @@ namespace Test
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.WebConfig.ScriptingLanguages.Add(new Python.Language());
             server.WebConfig.ScriptingLanguages.Add(new ECLang.Language());
+            server.WebConfig.ScriptingLanguages.Add(new Boo.Language());
+            server.WebConfig.ScriptingLanguages.Add(new JScriptNet.Language());
             server.Start();
 
             Console.WriteLine("A test webserver.");

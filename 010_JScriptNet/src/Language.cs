@@ -12,9 +12,7 @@ namespace JScriptNet
 			var cs = new JScriptCodeProvider();
 			var da = AssemblyInitializer.Init(cs, src, new StreamWriter (p.Response.OutputStream));
 			var pa = AssemblyPageResolver.Resolve(da);
-			// The page gets its own writer over the response stream, separate from the one passed
-			// to the initializer.
-			pa.Response = new StreamWriter (p.Response.OutputStream);
+			pa.Response = sw;
 			pa.Info = new HttpInfo(Get.Create(p), p.Request.Url, wc.DataDir, p);
 			// An included page is read from the data folder by plain string concatenation and
 			// executed recursively with the same request context.
