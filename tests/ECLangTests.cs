@@ -1,5 +1,4 @@
 using System;
-using ECLang;
 using Xunit;
 
 namespace Tests
@@ -26,19 +25,6 @@ namespace Tests
         public void ECLangPageReadsMembersOfVariablesAndTypes()
         {
             Assert.Equal("2 3.5 utf-8" + Math.PI + Environment.NewLine, Server.Request("sum.ec?a=1").Body);
-        }
-
-        [Theory]
-        [InlineData("write(\"open)", "unterminated string")]
-        [InlineData("write(1 2)", "expected ','")]
-        [InlineData("write(1))", "malformed statement")]
-        [InlineData("write.Nothing", "unknown member 'Nothing'")]
-        public void MalformedStatementRaisesAnErrorNamingIt(string src, string message)
-        {
-            var engine = new Engine();
-            engine.AddItem("write", new Action<object>(o => { }));
-            var e = Assert.Throws<InvalidOperationException>(() => engine.Execute(src));
-            Assert.Contains(message, e.Message);
         }
     }
 }

@@ -28,6 +28,7 @@ namespace Tests
             server.WebConfig.ScriptingLanguages.Add(new ECLang.Language());
             server.WebConfig.ScriptingLanguages.Add(new Boo.Language());
             server.WebConfig.ScriptingLanguages.Add(new JScriptNet.Language());
+            server.WebConfig.ScriptingLanguages.Add(new Scheme.Language());
             server.Start();
             return "http://127.0.0.1:" + port + "/";
         }

@@ -19,6 +19,7 @@ namespace Test
             server.WebConfig.ScriptingLanguages.Add(new ECLang.Language());
             server.WebConfig.ScriptingLanguages.Add(new Boo.Language());
             server.WebConfig.ScriptingLanguages.Add(new JScriptNet.Language());
+            server.WebConfig.ScriptingLanguages.Add(new Scheme.Language());
             server.Start();
 
             Console.WriteLine("A test webserver.");

@@ -1,5 +1,4 @@
 using Furesoft.Web;
-using Furesoft.Web.Internal;
 using IronScheme;
 using IronScheme.Runtime;
 using IronScheme.Scripting;
@@ -16,12 +15,12 @@ namespace Scheme
         /// Each call compiles the source and makes a new module, so no variables or definitions
         /// carry over from one request to the next.
         /// </summary>
-        public override void Execute(string src, HttpProcessor p, WebConfig wc)
+        public override void Execute(string src, Mono.Net.HttpListenerContext p, WebConfig wc, System.IO.StreamWriter sw)
         {
             var s = IronScheme.RuntimeExtensions.ScriptEngine.CompileCode(src);
             IScriptModule module = s.MakeModule("web");
 
-            var dic = new StandardScriptAPI(p).Variables;
+            var dic = new StandardScriptApi(p, sw).Variables;
 
             foreach (var item in dic)
             {

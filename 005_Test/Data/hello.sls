@@ -1,0 +1,3 @@
+(define (greet name)
+  (string-append "Hello from Scheme, " name))
+(display (greet (hashtable-ref get "name" "stranger")) response)

@@ -1,0 +1,2 @@
+(display "before" response)
+(display (shout "never") response)
