@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using MongoDB.Driver;
+using MongoDbApi;
+using Xunit;
+
+namespace Tests
+{
+    public class MongoTests
+    {
+        static int StartStandIn(out MongoServer.Server server)
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            server = new MongoServer.Server(port, "web", "secret");
+            server.Start();
+            return port;
+        }
+
+        [Fact]
+        public void InsertStoresDocumentsInTheSelectedCollection()
+        {
+            MongoServer.Server server;
+            int port = StartStandIn(out server);
+            var mongo = new Mongo();
+            mongo.connect("127.0.0.1", port, "web", "secret");
+            mongo.select_db("shop");
+            mongo.select_coll("orders");
+            mongo.insert(new Dictionary<string, object> { { "item", "tea" }, { "count", 2 } });
+            mongo.insert(new { item = "milk", count = 1 });
+
+            var stored = server.Databases["shop"]["orders"];
+            Assert.Equal(2, stored.Count);
+            Assert.Equal("tea", stored[0]["item"].AsString);
+            Assert.Equal(2, stored[0]["count"].AsInt32);
+            Assert.Equal("milk", stored[1]["item"].AsString);
+        }
+
+        [Fact]
+        public void WrongPasswordFailsWithAuthenticationError()
+        {
+            MongoServer.Server server;
+            int port = StartStandIn(out server);
+            var mongo = new Mongo();
+            mongo.connect("127.0.0.1", port, "web", "wrong");
+            mongo.select_db("shop");
+            mongo.select_coll("orders");
+            Assert.Throws<MongoAuthenticationException>(() => mongo.insert(new { item = "tea" }));
+            Assert.Empty(server.Databases);
+        }
+    }
+}
