@@ -9,7 +9,8 @@ namespace Tests
 {
     public class MongoTests
     {
-        static int StartStandIn(out MongoServer.Server server)
+        // Starts the stand-in on a free loopback port, accepting "web" and "secret", and connects.
+        static Mongo Connect(string password, out MongoServer.Server server)
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -17,18 +18,18 @@ namespace Tests
             probe.Stop();
             server = new MongoServer.Server(port, "web", "secret");
             server.Start();
-            return port;
+            var mongo = new Mongo();
+            mongo.connect("127.0.0.1", port, "web", password);
+            mongo.select_db("shop");
+            mongo.select_coll("orders");
+            return mongo;
         }
 
         [Fact]
         public void InsertStoresDocumentsInTheSelectedCollection()
         {
             MongoServer.Server server;
-            int port = StartStandIn(out server);
-            var mongo = new Mongo();
-            mongo.connect("127.0.0.1", port, "web", "secret");
-            mongo.select_db("shop");
-            mongo.select_coll("orders");
+            var mongo = Connect("secret", out server);
             mongo.insert(new Dictionary<string, object> { { "item", "tea" }, { "count", 2 } });
             mongo.insert(new { item = "milk", count = 1 });
 
@@ -43,11 +44,7 @@ namespace Tests
         public void WrongPasswordFailsWithAuthenticationError()
         {
             MongoServer.Server server;
-            int port = StartStandIn(out server);
-            var mongo = new Mongo();
-            mongo.connect("127.0.0.1", port, "web", "wrong");
-            mongo.select_db("shop");
-            mongo.select_coll("orders");
+            var mongo = Connect("wrong", out server);
             Assert.Throws<MongoAuthenticationException>(() => mongo.insert(new { item = "tea" }));
             Assert.Empty(server.Databases);
         }

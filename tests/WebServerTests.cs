@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Xunit;
 
 namespace Tests
@@ -7,9 +9,9 @@ namespace Tests
         [Fact]
         public void StaticFileIsSentAsItIs()
         {
-            var r = Server.Request("static.txt");
+            var r = Server.Request("index.html");
             Assert.Equal(200, r.Status);
-            Assert.Equal("plain text\n", r.Body);
+            Assert.Equal(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "index.html")), r.Body);
         }
 
         [Fact]

@@ -6,36 +6,21 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Microsoft.CSharp;
+using CodeDom.Translation;
 
 namespace Boo.Lang.CodeDom
 {
-    public class BooCodeProvider : CodeDomProvider
+    public class BooCodeProvider : TranslatingCodeProvider
     {
         static readonly Regex Import = new Regex(@"^import\s+([\w.]+)$");
         static readonly Regex Class = new Regex(@"^class\s+(\w+)\s*(?:\(\s*([\w.]+)\s*\))?\s*:$");
         static readonly Regex Def = new Regex(@"^(override\s+)?def\s+(\w+)\s*\((.*)\)\s*(?:as\s+([\w.\[\]]+)\s*)?:$");
         static readonly Regex Parameter = new Regex(@"^(\w+)\s*(?:as\s+([\w.\[\]]+))?$");
         static readonly Regex Assign = new Regex(@"^(\w+)\s*=(?!=)");
-        static readonly Regex SingleQuoted = new Regex(@"""(?:\\.|[^""\\])*""|'((?:\\.|[^'\\])*)'");
 
-        public override CompilerResults CompileAssemblyFromSource(CompilerParameters options, params string[] sources)
-        {
-            var errors = new CompilerErrorCollection();
-            string[] csharp = sources.Select(s => Translate(s, errors)).ToArray();
-            if (errors.HasErrors)
-            {
-                var results = new CompilerResults(options.TempFiles);
-                results.Errors.AddRange(errors);
-                return results;
-            }
-            return new CSharpCodeProvider().CompileAssemblyFromSource(options, csharp);
-        }
-
-        static string Translate(string src, CompilerErrorCollection errors)
+        protected override string Translate(string src, CompilerErrorCollection errors)
         {
             var usings = new StringBuilder("using System;\n");
             var body = new StringBuilder();
@@ -84,8 +69,7 @@ namespace Boo.Lang.CodeDom
                 {
                     m = Assign.Match(line);
                     bool declares = m.Success && locals != null && locals.Add(m.Groups[1].Value);
-                    body.Append((declares ? "var " : "") + SingleQuoted.Replace(line, q => q.Groups[1].Success
-                        ? "\"" + q.Groups[1].Value.Replace("\\'", "'").Replace("\"", "\\\"") + "\"" : q.Value) + ";\n");
+                    body.Append((declares ? "var " : "") + DoubleQuoted(line) + ";\n");
                 }
             }
             while (blocks.Count > 0)
@@ -94,18 +78,6 @@ namespace Boo.Lang.CodeDom
                 body.Append("}\n");
             }
             return usings.Append(body).ToString();
-        }
-
-        [Obsolete]
-        public override ICodeGenerator CreateGenerator()
-        {
-            throw new NotSupportedException();
-        }
-
-        [Obsolete]
-        public override ICodeCompiler CreateCompiler()
-        {
-            throw new NotSupportedException();
         }
     }
 }

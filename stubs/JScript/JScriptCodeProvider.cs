@@ -6,38 +6,23 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
-using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
-using Microsoft.CSharp;
+using CodeDom.Translation;
 
 namespace Microsoft.JScript
 {
-    public class JScriptCodeProvider : CodeDomProvider
+    public class JScriptCodeProvider : TranslatingCodeProvider
     {
         static readonly Regex Import = new Regex(@"^import\s+([\w.]+)\s*;?$");
         static readonly Regex Class = new Regex(@"^(?:public\s+)?class\s+(\w+)(?:\s+extends\s+([\w.]+))?\s*(\{?)$");
         static readonly Regex Function = new Regex(@"^(?:public\s+)?(override\s+)?function\s+(\w+)\s*\((.*)\)\s*(?::\s*([\w.\[\]]+)\s*)?(\{?)$");
         static readonly Regex Parameter = new Regex(@"^(\w+)\s*(?::\s*([\w.\[\]]+))?$");
         static readonly Regex Var = new Regex(@"^var\s+(\w+)\s*(?::\s*([\w.\[\]]+)\s*)?(=.*?)?;?$");
-        static readonly Regex SingleQuoted = new Regex(@"""(?:\\.|[^""\\])*""|'((?:\\.|[^'\\])*)'");
         static readonly Dictionary<string, string> Types = new Dictionary<string, string>
         {
             { "String", "string" }, { "Number", "double" }, { "boolean", "bool" }, { "Boolean", "bool" }, { "Object", "object" }
         };
-
-        public override CompilerResults CompileAssemblyFromSource(CompilerParameters options, params string[] sources)
-        {
-            var errors = new CompilerErrorCollection();
-            string[] csharp = sources.Select(s => Translate(s, errors)).ToArray();
-            if (errors.HasErrors)
-            {
-                var results = new CompilerResults(options.TempFiles);
-                results.Errors.AddRange(errors);
-                return results;
-            }
-            return new CSharpCodeProvider().CompileAssemblyFromSource(options, csharp);
-        }
 
         static string Type(Group annotation, string otherwise)
         {
@@ -45,7 +30,7 @@ namespace Microsoft.JScript
             return !annotation.Success ? otherwise : Types.TryGetValue(annotation.Value, out type) ? type : annotation.Value;
         }
 
-        static string Translate(string src, CompilerErrorCollection errors)
+        protected override string Translate(string src, CompilerErrorCollection errors)
         {
             var usings = new StringBuilder("using System;\n");
             var body = new StringBuilder();
@@ -80,24 +65,11 @@ namespace Microsoft.JScript
                 {
                     if ((m = Var.Match(line)).Success)
                         line = Type(m.Groups[2], m.Groups[3].Success ? "var" : "object") + " " + m.Groups[1].Value + " " + m.Groups[3].Value;
-                    line = SingleQuoted.Replace(line, q => q.Groups[1].Success
-                        ? "\"" + q.Groups[1].Value.Replace("\\'", "'").Replace("\"", "\\\"") + "\"" : q.Value);
+                    line = DoubleQuoted(line);
                     body.Append(line + (line.EndsWith(";") || line.EndsWith("{") || line.EndsWith("}") ? "" : ";") + "\n");
                 }
             }
             return usings.Append(body).ToString();
-        }
-
-        [Obsolete]
-        public override ICodeGenerator CreateGenerator()
-        {
-            throw new NotSupportedException();
-        }
-
-        [Obsolete]
-        public override ICodeCompiler CreateCompiler()
-        {
-            throw new NotSupportedException();
         }
     }
 }

@@ -1,1 +1,0 @@
-write("Hello from ECLang, " + get["name"])

@@ -1,1 +1,0 @@
-response.Write("Hello from Python, " + get["name"])

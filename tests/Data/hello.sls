@@ -1,3 +1,0 @@
-(define (greet name)
-  (string-append "Hello from Scheme, " name))
-(display (greet (hashtable-ref get "name" "stranger")) response)
