@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
 using MongoDB.Driver;
 using MongoDbApi;
 using Xunit;
@@ -12,10 +10,7 @@ namespace Tests
         // Starts the stand-in on a free loopback port, accepting "web" and "secret", and connects.
         static Mongo Connect(string password, out MongoServer.Server server)
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = Server.FreePort();
             server = new MongoServer.Server(port, "web", "secret");
             server.Start();
             var mongo = new Mongo();

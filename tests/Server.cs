@@ -14,12 +14,21 @@ namespace Tests
     {
         static readonly string root = Start();
 
-        static string Start()
+        /// <summary>
+        /// A loopback port that no one listens on now.
+        /// </summary>
+        public static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        static string Start()
+        {
+            int port = FreePort();
             WebServer server = WebServer.Open("server://127.0.0.1:" + port + "/");
             server.WebConfig.DataDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data") + "/";
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
