@@ -13,7 +13,7 @@ namespace Boo
 		public override void Execute (string src, HttpListenerContext p, WebConfig wc, StreamWriter sw)
 		{
 			CodeDomProvider code = new BooCodeProvider ();
-			Assembly da = AssemblyInitializer.Init(code,src, new StreamWriter(p.Response.OutputStream));
+			Assembly da = AssemblyInitializer.Init(code,src, sw);
 			Page pp = AssemblyPageResolver.Resolve(da);
 			pp.Response = sw;
 			pp.Info = new HttpInfo(Get.Create(p),p.Request.Url, wc.DataDir, p);

@@ -10,7 +10,7 @@ namespace JScriptNet
 		public override void Execute(string src, HttpListenerContext p, WebConfig wc, StreamWriter sw)
 		{
 			var cs = new JScriptCodeProvider();
-			var da = AssemblyInitializer.Init(cs, src, new StreamWriter (p.Response.OutputStream));
+			var da = AssemblyInitializer.Init(cs, src, sw);
 			var pa = AssemblyPageResolver.Resolve(da);
 			pa.Response = sw;
 			pa.Info = new HttpInfo(Get.Create(p), p.Request.Url, wc.DataDir, p);

@@ -1,0 +1,7 @@
+import Furesoft.Web
+
+class Include(Page):
+    override def OnLoad():
+        Response.Write("before [")
+        IncludePage(Info.Get['page'])
+        Response.Write("] after")
