@@ -3,7 +3,7 @@ using IronScheme.Runtime;
 #pragma warning disable 109
 [System.Runtime.InteropServices.ComVisible(true)]
 public partial class BuiltinSymbolDictionary : IronScheme.Scripting.CustomSymbolDictionary, IronScheme.Scripting.IModuleDictionaryInitialization {
-    public static object InitializeSymbols() {
+    public static object InitializeSymbols3() {
         bxf = IronScheme.Runtime.Builtins.Unspecified;
         // Store the field first so the global symbol and the field hold the same value.
         IronScheme.Runtime.Builtins.SetSymbolValueFast(bxh, bxf);

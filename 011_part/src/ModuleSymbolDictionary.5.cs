@@ -150,15 +150,15 @@ public partial class ModuleSymbolDictionary : global::IronScheme.Scripting.Custo
         return global::IronScheme.Runtime.Builtins.Unspecified;
     }
     /// <summary>
-    /// Reads all remaining text from the reader in odo. A null result is turned into the eof
-    /// object.
+    /// Reads all remaining text from the reader in odo. An empty result, at the end of input, is
+    /// turned into the eof object.
     /// </summary>
     private static object ReadAllText(global::IronScheme.Scripting.CodeContext context) {
         global::IronScheme.Scripting.Scope scope = context.Scope;
         global::closure.TextReadAllState state = global::IronScheme.Scripting.RuntimeHelpers.GetStorageData<global::closure.TextReadAllState>(scope);
 
         string text = ((global::System.IO.TextReader)state.odo).ReadToEnd();
-        if (text == null) {
+        if (text.Length == 0) {
             return global::IronScheme.Runtime.Builtins.EofObject();
         }
         return text;

@@ -1,7 +1,7 @@
 [global::System.Runtime.InteropServices.ComVisible(true)]
 public partial class ModuleSymbolDictionary : global::IronScheme.Scripting.CustomSymbolDictionary, global::IronScheme.Scripting.IModuleDictionaryInitialization
 {
-  public static object InitializeSymbols()
+  public static object InitializeSymbols3()
   {
     // The field is set before publishing so it and the symbol hold the same Unspecified value.
     restoreFutureModeValue = global::IronScheme.Runtime.Builtins.Unspecified;

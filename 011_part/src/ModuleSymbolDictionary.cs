@@ -9,7 +9,7 @@ public partial class ModuleSymbolDictionary : CustomSymbolDictionary, IModuleDic
   /// Loader entry point: sets each module global before returning, so code run afterwards finds all
   /// three symbols bound.
   /// </summary>
-  public static object InitializeSymbols()
+  public static object InitializeSymbols2()
   {
     unspecifiedValue = Builtins.Unspecified;
     Builtins.SetSymbolValueFast(unspecifiedSlot, unspecifiedValue);
