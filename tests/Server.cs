@@ -8,7 +8,7 @@ namespace Tests
 {
     /// <summary>
     /// One real server for all tests, on a free loopback port, serving tests/Data with the
-    /// languages registered as 005_Test registers them.
+    /// languages registered as Test registers them.
     /// </summary>
     static class Server
     {
