@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Furesoft.Web;
 using Mono.Net;
 
@@ -23,27 +22,25 @@ namespace ECLang
         /// </summary>
         public override void Execute(string src, HttpListenerContext p, WebConfig wc, System.IO.StreamWriter sw)
         {
-            var lang = new Engine();
+            var engine = new Engine();
             var api = new StandardScriptApi(p, sw);
 
             foreach (var fun in api.Functions)
             {
-                lang.AddItem(fun.Key, fun.Value);
+                engine.AddItem(fun.Key, fun.Value);
             }
 
-            // The cast throws InvalidCastException if Variables is not a Dictionary<string,
-            // object>.
-            foreach (var fun in (Dictionary<string, object>)api.Variables)
+            foreach (var variable in api.Variables)
             {
-                lang.AddItem(fun.Key, fun.Value);
+                engine.AddItem(variable.Key, variable.Value);
             }
 
-            foreach (var fun in api.Types)
+            foreach (var type in api.Types)
             {
-                lang.AddItem(fun.Key, fun.Value);
+                engine.AddItem(type.Key, type.Value);
             }
 
-            lang.Execute(src);
+            engine.Execute(src);
         }
     }
 }

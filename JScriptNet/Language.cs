@@ -9,17 +9,17 @@ namespace JScriptNet
 	{
 		public override void Execute(string src, HttpListenerContext p, WebConfig wc, StreamWriter sw)
 		{
-			var cs = new JScriptCodeProvider();
-			var da = AssemblyInitializer.Init(cs, src, sw);
-			var pa = AssemblyPageResolver.Resolve(da);
-			pa.Response = sw;
-			pa.Info = new HttpInfo(Get.Create(p), p.Request.Url, wc.DataDir, p);
+			var provider = new JScriptCodeProvider();
+			var assembly = AssemblyInitializer.Init(provider, src, sw);
+			var page = AssemblyPageResolver.Resolve(assembly);
+			page.Response = sw;
+			page.Info = new HttpInfo(Get.Create(p), p.Request.Url, wc.DataDir, p);
 			// An included page is read from the data folder by plain string concatenation and
 			// executed recursively with the same request context.
-			pa.IncludePage = (f) => new Language().Execute(File.ReadAllText(wc.DataDir + f), p, wc, sw);
-			pa.Redirect = (f) => p.Response.Redirect(f);
+			page.IncludePage = (f) => new Language().Execute(File.ReadAllText(wc.DataDir + f), p, wc, sw);
+			page.Redirect = (f) => p.Response.Redirect(f);
 			// OnLoad runs only after Response, Info, IncludePage and Redirect are assigned.
-			pa.OnLoad();
+			page.OnLoad();
 		}
 		
 		public override string Name {

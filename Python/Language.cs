@@ -2,7 +2,6 @@ using Furesoft.Web;
 using IronPython.Hosting;
 using Microsoft.Scripting.Hosting;
 using Mono.Net;
-using System.Collections.Generic;
 using System.IO;
 
 namespace Python
@@ -15,9 +14,7 @@ namespace Python
             ScriptEngine engine = IronPython.Hosting.Python.CreateEngine();
             ScriptScope scope = engine.CreateScope();
             StandardScriptApi api = new StandardScriptApi(p, sw);
-            // The cast assumes Variables is a Dictionary<string, object>; any other runtime type
-            // throws InvalidCastException before the script runs.
-            foreach (var item in (Dictionary<string, object>)api.Variables)
+            foreach (var item in api.Variables)
             {
                 scope.SetVariable(item.Key, item.Value);
             }

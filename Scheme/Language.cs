@@ -17,19 +17,19 @@ namespace Scheme
         /// </summary>
         public override void Execute(string src, Mono.Net.HttpListenerContext p, WebConfig wc, System.IO.StreamWriter sw)
         {
-            var s = IronScheme.RuntimeExtensions.ScriptEngine.CompileCode(src);
-            IScriptModule module = s.MakeModule("web");
+            var code = RuntimeExtensions.ScriptEngine.CompileCode(src);
+            IScriptModule module = code.MakeModule("web");
 
-            var dic = new StandardScriptApi(p, sw).Variables;
+            var variables = new StandardScriptApi(p, sw).Variables;
 
-            foreach (var item in dic)
+            foreach (var item in variables)
             {
                 // The request variables are set before Execute, so the page's code can read them
                 // from its first expression.
                 module.SetVariable(item.Key, item.Value);
             }
 
-            s.Execute(module);
+            code.Execute(module);
         }
     }
 }

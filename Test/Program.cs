@@ -10,7 +10,7 @@ namespace Test
         {
             WebServer server = WebServer.Open("server://127.0.0.1:8080/");
 
-            //set webconig
+            // set the web config
             server.WebConfig.DataDir = Application.StartupPath + @"\Data\";
             // Registered before Start so C# scripts are handled from the first request.
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());

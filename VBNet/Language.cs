@@ -1,5 +1,3 @@
-using System;
-using System.CodeDom.Compiler;
 using System.IO;
 using Furesoft.Web;
 using Mono.Net;
@@ -11,28 +9,24 @@ namespace VBNet
     {
         #region IScriptLanguage Members
 
-        public override void Execute(string src, Mono.Net.HttpListenerContext p,
-            Furesoft.Web.WebConfig wc, StreamWriter sw)
+        public override void Execute(string src, HttpListenerContext p,
+            WebConfig wc, StreamWriter sw)
         {
             #region Init
             VBCodeProvider provider = new VBCodeProvider();
-            CompilerParameters param = new CompilerParameters();
             var assembly = AssemblyInitializer.Init(provider, src, sw);
             #endregion
             #region Furesoft.Web Stuff
             var page = AssemblyPageResolver.Resolve(assembly);
             page.Response = sw;
+            page.Info = new HttpInfo(Get.Create(p), p.Request.Url, wc.DataDir, p);
             // The included file is compiled and run with the same context and writer, so its
             // output lands where the call is made. The path is joined to DataDir with no separator
             // added.
-            Action<string> incPage = (f) => new Language().Execute(File.ReadAllText(wc.DataDir + f),
+            page.IncludePage = (f) => new Language().Execute(File.ReadAllText(wc.DataDir + f),
                  p, wc, sw);
             // This acts on the listener's response, not on the page writer.
-            Action<string> redirect = f => p.Response.Redirect(f);
-
-            page.Info = new HttpInfo(Furesoft.Web.Get.Create(p), p.Request.Url, wc.DataDir, p);
-            page.IncludePage = incPage;
-            page.Redirect = redirect;
+            page.Redirect = f => p.Response.Redirect(f);
             #endregion
             #region Pageload
             // This runs last so the page's code sees Response, Info, IncludePage and Redirect
