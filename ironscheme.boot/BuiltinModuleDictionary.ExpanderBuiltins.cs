@@ -11,7 +11,7 @@ public partial class BuiltinModuleDictionary : CustomSymbolDictionary, IModuleDi
     /// CurrentValue, so the order of these steps is a dependency order: moving a use above the
     /// store it reads would pick up whatever the global held before this method ran.
     /// </summary>
-    public static object RegisterBuiltins2() {
+    public static object RegisterExpanderBuiltins() {
         // Each procedure is a Closure over the shared global context. The CallTargetN delegate
         // type fixes the arity, so this one takes exactly two arguments; changing the delegate
         // type changes how many arguments Scheme callers must pass.

@@ -15,118 +15,83 @@ public partial class BuiltinModuleDictionary : CustomSymbolDictionary, global::M
     /// </summary>
     public static object IsInt(object obj)
     {
-        object tmp0;
-        tmp0 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is int);
-        return tmp0;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is int);
     }
     public static object IsDouble(object obj)
     {
-        object tmp1;
-        tmp1 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is double);
-        return tmp1;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is double);
     }
     /// <summary>
     /// Only IntX instances match, so small integers stored as int give #f here.
     /// </summary>
     public static object IsIntX(object obj)
     {
-        object tmp2;
-        tmp2 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::Oyster.Math.IntX);
-        return tmp2;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::Oyster.Math.IntX);
     }
     public static object IsComplexFraction(object obj)
     {
-        object tmp3;
-        tmp3 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::IronScheme.Runtime.ComplexFraction);
-        return tmp3;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::IronScheme.Runtime.ComplexFraction);
     }
     public static object IsFraction(object obj)
     {
-        object tmp4;
-        tmp4 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::IronScheme.Runtime.Fraction);
-        return tmp4;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::IronScheme.Runtime.Fraction);
     }
     public static object IsComplex64(object obj)
     {
-        object tmp5;
-        tmp5 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::Microsoft.Scripting.Math.Complex64);
-        return tmp5;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::Microsoft.Scripting.Math.Complex64);
     }
     /// <summary>
     /// A null argument matches none of the checks and gives #f, as in every predicate here.
     /// </summary>
     public static object IsNumber(object obj)
     {
-        object tmp6;
         // Each test yields 1 or 0, so the whole result is #t when any of the six numeric
         // representations matches. The tests run in order and stop at the first match. Order does
         // not change the result, since an object has exactly one runtime type.
-        tmp6 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject((!(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is int))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is double))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::Oyster.Math.IntX))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::IronScheme.Runtime.Fraction))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::Microsoft.Scripting.Math.Complex64))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::IronScheme.Runtime.ComplexFraction))) ? 0 : 1 : 1 : 1 : 1 : 1 : 1) != 0);
-        return tmp6;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject((!(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is int))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is double))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::Oyster.Math.IntX))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::IronScheme.Runtime.Fraction))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::Microsoft.Scripting.Math.Complex64))) ? !(global::IronScheme.Runtime.Builtins.IsTrue(global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::IronScheme.Runtime.ComplexFraction))) ? 0 : 1 : 1 : 1 : 1 : 1 : 1) != 0);
     }
     public static object IsString(object obj)
     {
-        object tmp7;
-        tmp7 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is string);
-        return tmp7;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is string);
     }
     public static object IsStringBuilder(object obj)
     {
-        object tmp8;
-        tmp8 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::System.Text.StringBuilder);
-        return tmp8;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::System.Text.StringBuilder);
     }
     public static object IsStringOrBuilder(object obj)
     {
-        object tmp9;
-        tmp9 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is string);
-        object tmp10;
-        tmp10 = tmp9;
+        object isString = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is string);
         // Only #t can reach this return, so a string returns the true object from the first test.
         // Otherwise the StringBuilder test alone decides the result.
-        if (global::IronScheme.Runtime.Builtins.IsTrue(tmp10)) { return tmp10; }
-        object tmp11;
-        tmp11 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::System.Text.StringBuilder);
-        return tmp11;
+        if (global::IronScheme.Runtime.Builtins.IsTrue(isString)) { return isString; }
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::System.Text.StringBuilder);
     }
     public static object IsChar(object obj)
     {
-        object tmp12;
-        tmp12 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is char);
-        return tmp12;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is char);
     }
     public static object IsObjectArray(object obj)
     {
-        object tmp13;
-        tmp13 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is object[]);
-        return tmp13;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is object[]);
     }
     public static object IsByteArray(object obj)
     {
-        object tmp14;
-        tmp14 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is byte[]);
-        return tmp14;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is byte[]);
     }
     public static object IsSymbolId(object obj)
     {
-        object tmp15;
-        tmp15 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::Microsoft.Scripting.SymbolId);
-        return tmp15;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::Microsoft.Scripting.SymbolId);
     }
     public static object IsBoolean(object obj)
     {
-        object tmp16;
-        tmp16 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is bool);
-        return tmp16;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is bool);
     }
     /// <summary>
     /// Only Callable instances count as procedures. A bare .NET delegate gives #f.
     /// </summary>
     public static object IsCallable(object obj)
     {
-        object tmp17;
-        tmp17 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::IronScheme.Runtime.Callable);
-        return tmp17;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::IronScheme.Runtime.Callable);
     }
     /// <summary>
     /// Both definitions follow the same two steps. Each value is stored into a module global
@@ -135,38 +100,20 @@ public partial class BuiltinModuleDictionary : CustomSymbolDictionary, global::M
     /// </summary>
     public static object DefineRecordTypePredicate()
     {
-        object tmp18;
-        global::Microsoft.Scripting.ModuleGlobalWrapper tmp19;
-        global::Microsoft.Scripting.SymbolId tmp20;
-        object tmp21;
-        object tmp22;
-        global::Microsoft.Scripting.ModuleGlobalWrapper tmp23;
-        global::Microsoft.Scripting.SymbolId tmp24;
-        object tmp25;
         // The first global is bound to the unspecified value, not to a procedure.
-        tmp18 = (global::IronScheme.Runtime.Builtins.Unspecified);
-        tmp19 = ale;
-        global::Microsoft.Scripting.ModuleGlobalWrapper.SetValue(tmp18, tmp19);
-        tmp20 = alg;
-        tmp21 = ale.CurrentValue;
-        // This reads CurrentValue back from the wrapper rather than reusing tmp18, so the symbol
-        // gets whatever value the wrapper now holds.
-        global::IronScheme.Runtime.Builtins.SetSymbolValueFast(tmp20, tmp21);
+        global::Microsoft.Scripting.ModuleGlobalWrapper.SetValue(global::IronScheme.Runtime.Builtins.Unspecified, ale);
+        // This reads CurrentValue back from the wrapper rather than reusing the value stored, so
+        // the symbol gets whatever value the wrapper now holds.
+        global::IronScheme.Runtime.Builtins.SetSymbolValueFast(alg, ale.CurrentValue);
         // The predicate is wrapped as a one-argument closure so Scheme code can call it like any
         // other procedure.
-        tmp22 = (global::IronScheme.Runtime.Closure.Create(__global_context, new global::Microsoft.Scripting.CallTarget1(IsRecordTypeDescriptor)));
-        tmp23 = alf;
-        global::Microsoft.Scripting.ModuleGlobalWrapper.SetValue(tmp22, tmp23);
-        tmp24 = alh;
-        tmp25 = alf.CurrentValue;
-        global::IronScheme.Runtime.Builtins.SetSymbolValueFast(tmp24, tmp25);
+        global::Microsoft.Scripting.ModuleGlobalWrapper.SetValue(global::IronScheme.Runtime.Closure.Create(__global_context, new global::Microsoft.Scripting.CallTarget1(IsRecordTypeDescriptor)), alf);
+        global::IronScheme.Runtime.Builtins.SetSymbolValueFast(alh, alf.CurrentValue);
         // Callers get the unspecified value, as for any definition form.
         return global::IronScheme.Runtime.Builtins.Unspecified;
     }
     public static object IsRecordTypeDescriptor(object obj)
     {
-        object tmp27;
-        tmp27 = global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(((object)obj) is global::IronScheme.Runtime.R6RS.RecordTypeDescriptor);
-        return tmp27;
+        return global::Microsoft.Scripting.RuntimeHelpers.BooleanToObject(obj is global::IronScheme.Runtime.R6RS.RecordTypeDescriptor);
     }
 }

@@ -55,7 +55,7 @@ public partial class BuiltinModuleDictionary : CustomSymbolDictionary, IModuleDi
       RegisterPredicates();
       mcz();
       mfk();
-      RegisterBuiltins2();
+      RegisterExpanderBuiltins();
       nlj();
       return nll();
     }

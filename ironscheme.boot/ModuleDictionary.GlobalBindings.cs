@@ -26,12 +26,8 @@ private static Object SetEntry(CodeContext/*!*/ __context, Object k, Object v) {
         } else
         {
             kcn(__storage.myp, k, v);
-            // Both next values are computed into temporaries before either parameter is
-            // overwritten, so lhl always sees the v of the current round, never the updated k.
-            Object __tmp0 = lhh(k, Microsoft.Scripting.RuntimeHelpers.Int32ToObject(1));
-            Object __tmp1 = lhl(v, Microsoft.Scripting.RuntimeHelpers.Int32ToObject(10));
-            k = __tmp0;
-            v = __tmp1;
+            k = lhh(k, Microsoft.Scripting.RuntimeHelpers.Int32ToObject(1));
+            v = lhl(v, Microsoft.Scripting.RuntimeHelpers.Int32ToObject(10));
         }
     }
 }
@@ -246,8 +242,7 @@ private static Object ArraysMatchFrom(CodeContext/*!*/ __context, int i) {
             return Microsoft.Scripting.RuntimeHelpers.False;
         } else
         {
-            int __tmp0 = i + 1;
-            i = __tmp0;
+            i = i + 1;
         }
     }
 }
@@ -308,15 +303,15 @@ private static Object GetThreadValue(CodeContext/*!*/ __context) {
     LocalDataStoreSlot __slot = __storage.mza;
     // Thread.GetData returns null for a slot this thread has never set, which is how a first read
     // on a new thread is detected.
-    Object __tmp0 = System.Threading.Thread.GetData(__slot);
+    Object value = System.Threading.Thread.GetData(__slot);
     // On a first read the shared default in myy is copied into this thread's slot through kki, so
     // later changes to myy do not reach a thread that has already read it.
-    if (__tmp0 == null) {
-        Object __tmp1 = __storage.myy;
-        kki(__storage.mza, __tmp1);
-        return __tmp1;
+    if (value == null) {
+        Object defaultValue = __storage.myy;
+        kki(__storage.mza, defaultValue);
+        return defaultValue;
     } else
-    { return __tmp0; }
+    { return value; }
 }
 
 /// <summary>
@@ -328,16 +323,15 @@ private static Object SetThreadValue(CodeContext/*!*/ __context, Object v) {
     // The converter in myx runs before anything is stored, so a failure in it leaves both the
     // shared default and the thread slot unchanged. RequiresNotNull guards against myx being
     // unset.
-    Object __tmp0 = IronScheme.Runtime.Helpers.RequiresNotNull<IronScheme.Runtime.Callable>(__storage.myx).Call(v);
+    Object converted = IronScheme.Runtime.Helpers.RequiresNotNull<IronScheme.Runtime.Callable>(__storage.myx).Call(v);
     // Stores the converted value as the shared default only when the current managed thread id and
     // the stored id satisfy lgr; other threads keep theirs per-thread only. Both ids are boxed
     // with Int32ToObject because lgr takes Object arguments.
     if (IronScheme.Runtime.Builtins.IsTrue(lgr(Microsoft.Scripting.RuntimeHelpers.Int32ToObject(System.Threading.Thread.CurrentThread.ManagedThreadId), Microsoft.Scripting.RuntimeHelpers.Int32ToObject(__storage.myz)))) {
-        Object __tmp1 = __tmp0;
-        __storage.myy = __tmp1;
+        __storage.myy = converted;
     }
     // The thread slot is always written with the converted value, whether or not the shared
     // default was updated; the result of kki is returned to the caller.
-    return kki(__storage.mza, __tmp0);
+    return kki(__storage.mza, converted);
 }
 }

@@ -8,7 +8,7 @@ public partial class ModuleSymbolDictionary :
     /// therefore restores the first value. If the read moved after the install, the old value would
     /// be lost and both sides would end up holding pip.
     /// </summary>
-    private static object nxp(IronScheme.Scripting.CodeContext context) {
+    private static object SwapStoredValue(IronScheme.Scripting.CodeContext context) {
         IronScheme.Scripting.Scope scope = context.Scope;
         CallbackState state = IronScheme.Scripting.RuntimeHelpers.GetStorageData<CallbackState>(scope);
         // A no-argument call reads the current value. This has to happen before the one-argument
@@ -42,11 +42,11 @@ public partial class ModuleSymbolDictionary :
     }
     /// <summary>
     /// Four swaps in a fixed order. Each pje..pjh value is swapped with its saved partner pji..pjl.
-    /// Each pair follows the same read, install, store-back order as nxp. Running it twice restores
+    /// Each pair follows the same read, install, store-back order as SwapStoredValue. Running it twice restores
     /// all four values. The swaps run one after another, so if one of them throws, the earlier ones
     /// stay swapped and the later ones do not.
     /// </summary>
-    private static object nxr(IronScheme.Scripting.CodeContext context) {
+    private static object SwapStoredValues(IronScheme.Scripting.CodeContext context) {
         IronScheme.Scripting.Scope scope = context.Scope;
         SequenceState state = IronScheme.Scripting.RuntimeHelpers.GetStorageData<SequenceState>(scope);
         // Reads the current value of the first one before it is replaced.
@@ -82,11 +82,11 @@ public partial class ModuleSymbolDictionary :
         return mfo(state.pjd, null, null);
     }
     /// <summary>
-    /// The same four-way swap as nxr, over piv..piy and their saved partners piz..pjc. The order
+    /// The same four-way swap as SwapStoredValues, over piv..piy and their saved partners piz..pjc. The order
     /// and partial-failure behaviour are the same: pairs already swapped stay swapped if a later
     /// call throws.
     /// </summary>
-    private static object nxu(IronScheme.Scripting.CodeContext context) {
+    private static object SwapOtherStoredValues(IronScheme.Scripting.CodeContext context) {
         IronScheme.Scripting.Scope scope = context.Scope;
         SequenceState state = IronScheme.Scripting.RuntimeHelpers.GetStorageData<SequenceState>(scope);
         // Reads the first current value before it is overwritten.
@@ -177,7 +177,7 @@ public partial class ModuleSymbolDictionary :
     /// per library. The registrations run in source order. If a call throws, the libraries after it
     /// are not registered and the earlier ones stay registered.
     /// </summary>
-    public static object nyd() {
+    public static object RegisterLibraries() {
         // ikb is cast to Cons, so anything that is not a pair raises InvalidCastException before
         // any library is registered. This step runs before every hec call below.
         IronScheme.Runtime.Helpers.RequiresNotNull<IronScheme.Runtime.Callable>(ika.CurrentValue).Call(nyd(IronScheme.Runtime.Builtins.MakePrimlocHashtable((IronScheme.Runtime.Cons)ikb)));
@@ -821,7 +821,7 @@ public partial class ModuleSymbolDictionary :
                     null, 
                     IronScheme.Scripting.RuntimeHelpers.False, 
                     IronScheme.Scripting.RuntimeHelpers.False});
-        // Whatever hec returns for this last registration becomes the return value of nyd. The
+        // Whatever hec returns for this last registration becomes the return value of RegisterLibraries. The
         // results of the earlier calls are discarded.
         return IronScheme.Runtime.Helpers.RequiresNotNull<IronScheme.Runtime.Callable>(hec.CurrentValue).Call(new object[] {
                     kwv, 
