@@ -12,7 +12,7 @@ namespace Test
 
             // set the web config
             server.WebConfig.DataDir = Application.StartupPath + @"\Data\";
-            // Registered before Start so C# scripts are handled from the first request.
+            // Registered before Start so pages are handled from the first request.
             server.WebConfig.ScriptingLanguages.Add(new CSharp.Language());
             server.WebConfig.ScriptingLanguages.Add(new VBNet.Language());
             server.WebConfig.ScriptingLanguages.Add(new Python.Language());
